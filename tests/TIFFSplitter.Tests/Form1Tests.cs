@@ -30,11 +30,9 @@ namespace TIFFSplitter.Tests
 
         public void Click(string handler) { Call(handler, this, EventArgs.Empty); }
 
-        public T Get<T>(string name)
+        public T Get<T>(string field)
         {
-            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var field = typeof(Form1).GetField(name, flags);
-            return (T)(field != null ? field.GetValue(this) : typeof(Form1).GetProperty(name, flags).GetValue(this));
+            return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this);
         }
 
         public List<Bitmap> Pages { get { return Get<List<Bitmap>>("tiffImages"); } }
@@ -57,18 +55,22 @@ namespace TIFFSplitter.Tests
             Directory.Delete(dir, true);
         }
 
-        DropForm Opened()
+        void Opened()
         {
             form.Call("OpenFile", Tiff, true);
-            return form;
         }
 
         static Size[] Sizes(List<Bitmap> pages) { return pages.ConvertAll(p => p.Size).ToArray(); }
 
+        // A transparent image with one black pixel in its top left corner.
         string Png(int width, int height)
         {
             string path = Path.Combine(dir, Path.GetRandomFileName() + ".png");
-            using (var bitmap = new Bitmap(width, height)) bitmap.Save(path, ImageFormat.Png);
+            using (var bitmap = new Bitmap(width, height))
+            {
+                bitmap.SetPixel(0, 0, Color.Black);
+                bitmap.Save(path, ImageFormat.Png);
+            }
             return path;
         }
 
@@ -184,13 +186,7 @@ namespace TIFFSplitter.Tests
             Assert.Equal(new Size(9, 5), form.Pages[0].Size);
 
             // Flip mirrors a dropped page; libgdiplus leaves a page copied out of a TIFF unchanged.
-            string dropped = Path.Combine(dir, "dot.png");
-            using (var dot = new Bitmap(4, 2))
-            {
-                dot.SetPixel(0, 0, Color.Black);
-                dot.Save(dropped, ImageFormat.Png);
-            }
-            form.Drag(true, dropped);
+            form.Drag(true, Png(4, 2));
             form.Click("btnNext_Click");
             form.Click("btnNext_Click");
             form.Click("btnNext_Click");
