@@ -21,7 +21,7 @@ namespace TIFFSplitter
         {
             get
             {
-                if (tiffImages.Count > 0 && currentPage <= tiffImages.Count)
+                if (tiffImages.Count > 0 && currentPage > 0 && currentPage <= tiffImages.Count)
                 {
                     return tiffImages[currentPage - 1];
                 }
@@ -43,7 +43,7 @@ namespace TIFFSplitter
             try
             {
                 OpenFileDialog ofd = new OpenFileDialog();
-                ofd.Filter = "TIF Files|*.tiff";
+                ofd.Filter = "TIF Files|*.tif;*.tiff";
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     this.OpenFile(ofd.FileName, true);
@@ -88,7 +88,10 @@ namespace TIFFSplitter
                 {
                     this.saveAsToolStripMenuItem1.Enabled = true;
                     this.savePageAsToolStripMenuItem.Enabled = true;
-                    currentPage = 1;
+                    if (resetPageNum)
+                    {
+                        currentPage = 1;
+                    }
                     DisplayPage(currentPage);
                     this.savePageAsToolStripMenuItem.Enabled = true;
                     this.extractAllToToolStripMenuItem.Enabled = true;
@@ -213,6 +216,7 @@ namespace TIFFSplitter
                             break;
                     }
                     SaveImage(img, format, dialog.FileName);
+                    img.Dispose();
                 }
             }
             catch (System.Exception ex)
@@ -232,10 +236,11 @@ namespace TIFFSplitter
         private void SaveImage(Bitmap bmp, ImageFormat ifr, string filePath)
         {
             // FileMode.Create truncates an existing file.
-            FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write);
-            bmp.Save(fs, ifr);
-            fs.Flush();
-            fs.Close();
+            using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+            {
+                bmp.Save(fs, ifr);
+                fs.Flush();
+            }
         }
 
         protected virtual void MyDragEnter(DragEventArgs e)
@@ -481,6 +486,7 @@ namespace TIFFSplitter
         private void ClearData(bool resetPageNum)
         {
             this.pictureBox1.Image = null;
+            this.tiffImages.ForEach(bitmap => bitmap.Dispose());
             this.tiffImages.Clear();
             this.saveAsToolStripMenuItem1.Enabled = false;
             this.savePageAsToolStripMenuItem.Enabled = false;
@@ -559,9 +565,10 @@ namespace TIFFSplitter
         public Image resizeImageFromFile(string OriginalFileLocation, int heigth, int width, bool keepAspectRatio, bool getCenter)
         {
 
-            Image image = Image.FromFile(OriginalFileLocation);
-
-            return resizeImage(new Bitmap(image), heigth, width, keepAspectRatio, getCenter);
+            using (Image image = Image.FromFile(OriginalFileLocation))
+            {
+                return resizeImage(new Bitmap(image), heigth, width, keepAspectRatio, getCenter);
+            }
         }
         public Image resizeImage(Bitmap FullsizeImage, int heigth, int width, bool keepAspectRatio, bool getCenter)
         {
@@ -628,12 +635,13 @@ namespace TIFFSplitter
                         ResizeAllImages(frmResize.ResizeWidth, frmResize.ResizeHeight);
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
-
+                    DisplayPage(currentPage);
+                    MessageBox.Show(ex.Message);
                 }
-                // A failure stops the pass. Pages already processed keep their new size, and the
-                // view is refreshed either way.
+                // A failure stops the pass and is shown. Pages already processed keep their new
+                // size, and the view is refreshed either way.
                 DisplayPage(currentPage);
                 this.Cursor = Cursors.Default;
             }
@@ -664,8 +672,12 @@ namespace TIFFSplitter
         {
             var image = tiffImages[index];
             // resizeImage rotates the source bitmap in place, so the new Bitmap copy is what goes
-            // back into the list.
-            tiffImages[index] = new Bitmap(this.resizeImage(image, height, width, true, false));
+            // back into the list, and the old page and the thumbnail are released.
+            using (Image resized = this.resizeImage(image, height, width, false, false))
+            {
+                tiffImages[index] = new Bitmap(resized);
+            }
+            image.Dispose();
         }
     }
 }
