@@ -67,7 +67,7 @@ namespace TIFFSplitter
                 this.tiffPath = file;
                 this.ClearData(resetPageNum);
 
-                this.Text = fileInfo.Name + " - TIF Manager";
+                this.Text = fileInfo.Name + " - " + TITLE;
 
                 // Image.FromFile keeps the source file open while the image lives. Each frame is
                 // copied into its own Bitmap so the source can be disposed below, and the same
@@ -291,11 +291,9 @@ namespace TIFFSplitter
                 }
                 else
                 {
-                    Bitmap img = null;
                     foreach (string file in files)
                     {
-                        img = (Bitmap)Image.FromFile(file);
-                        this.tiffImages.Add(img);
+                        this.tiffImages.Add((Bitmap)Image.FromFile(file));
                     }
 
                     if (this.tiffImages.Count > 0)
@@ -339,7 +337,7 @@ namespace TIFFSplitter
             dialog.Filter = "TIF File|*.tiff";
             if (dialog.ShowDialog() != DialogResult.OK)
             {
-                return false; ;
+                return false;
             }
             filePath = dialog.FileName;
             // The save order is fixed: MultiFrame on the first Save, FrameDimensionPage on each
@@ -584,7 +582,7 @@ namespace TIFFSplitter
             if (keepAspectRatio || getCenter)
             {
                 int bmpY = 0;
-                double resize = (double)FullsizeImage.Width / (double)width;
+                double resize = (double)FullsizeImage.Width / width;
                 if (getCenter)
                 {
                     // With getCenter, a band of heigth*resize source rows is cut from the vertical
@@ -606,7 +604,7 @@ namespace TIFFSplitter
                 }
                 else
                 {
-                    newHeigth = (int)((double)FullsizeImage.Height / resize);
+                    newHeigth = (int)(FullsizeImage.Height / resize);
                 }
             }
 
