@@ -1,6 +1,3 @@
-using System;
-
-// PanelDoubleBuffer
 using System.Windows.Forms;
 
 namespace TIFFSplitter

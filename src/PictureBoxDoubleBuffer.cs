@@ -1,4 +1,3 @@
-// PictureBoxDoubleBuffer
 using System.Windows.Forms;
 
 namespace TIFFSplitter
