@@ -28,7 +28,7 @@ namespace TIFFSplitter.Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        public void Click(string handler) { Call(handler, this, EventArgs.Empty); }
+        public void ClickOn(string handler) { Call(handler, this, EventArgs.Empty); }
 
         public T Get<T>(string field)
         {
@@ -37,7 +37,7 @@ namespace TIFFSplitter.Tests
 
         public List<Bitmap> Pages { get { return Get<List<Bitmap>>("tiffImages"); } }
         public string Label { get { return Get<Label>("label1").Text; } }
-        public bool Enabled(string item) { return Get<ToolStripItem>(item).Enabled; }
+        public bool ItemEnabled(string item) { return Get<ToolStripItem>(item).Enabled; }
         public bool ButtonEnabled(string button) { return Get<Button>(button).Enabled; }
     }
 
@@ -98,7 +98,7 @@ namespace TIFFSplitter.Tests
             Assert.Equal(new[] { new Size(9, 5), new Size(4, 8), new Size(3, 3) }, Sizes(form.Pages));
             Assert.Equal("1/3", form.Label);
             Assert.Equal("three.tiff - TIF Manager", form.Text);
-            Assert.True(form.Enabled("saveAsToolStripMenuItem1") && form.Enabled("savePageAsToolStripMenuItem") && form.Enabled("extractAllToToolStripMenuItem"));
+            Assert.True(form.ItemEnabled("saveAsToolStripMenuItem1") && form.ItemEnabled("savePageAsToolStripMenuItem") && form.ItemEnabled("extractAllToToolStripMenuItem"));
 
             string notImage = Path.Combine(dir, "text.tiff");
             File.WriteAllText(notImage, "not an image");
@@ -112,22 +112,22 @@ namespace TIFFSplitter.Tests
             Assert.False(form.ButtonEnabled("btnPrev"));
             Assert.True(form.ButtonEnabled("btnNext"));
 
-            form.Click("btnNext_Click");
+            form.ClickOn("btnNext_Click");
             Assert.Equal("2/3", form.Label);
             Assert.True(form.ButtonEnabled("btnPrev") && form.ButtonEnabled("btnNext"));
 
-            form.Click("btnNext_Click");
+            form.ClickOn("btnNext_Click");
             Assert.Equal("3/3", form.Label);
             Assert.False(form.ButtonEnabled("btnNext"));
 
-            form.Click("btnPrev_Click");
+            form.ClickOn("btnPrev_Click");
             Assert.Equal("2/3", form.Label);
 
-            form.Click("newToolStripMenuItem_Click");
+            form.ClickOn("newToolStripMenuItem_Click");
             Assert.Empty(form.Pages);
             Assert.Equal("", form.Label);
             Assert.Equal("TIF Manager", form.Text);
-            Assert.False(form.Enabled("saveAsToolStripMenuItem1") || form.Enabled("savePageAsToolStripMenuItem") || form.Enabled("extractAllToToolStripMenuItem"));
+            Assert.False(form.ItemEnabled("saveAsToolStripMenuItem1") || form.ItemEnabled("savePageAsToolStripMenuItem") || form.ItemEnabled("extractAllToToolStripMenuItem"));
             Assert.False(form.ButtonEnabled("btnPrev") || form.ButtonEnabled("btnNext"));
         }
 
@@ -160,7 +160,7 @@ namespace TIFFSplitter.Tests
             Assert.Equal(DragDropEffects.None, form.Drag(false, "a.png", "b.txt").Effect);
 
             Opened();
-            form.Click("btnNext_Click");
+            form.ClickOn("btnNext_Click");
             form.Drag(true, Png(2, 1), Png(1, 2));
             Assert.Equal(new[] { new Size(9, 5), new Size(4, 8), new Size(3, 3), new Size(2, 1), new Size(1, 2) }, Sizes(form.Pages));
             Assert.Equal("2/5", form.Label);
@@ -180,30 +180,30 @@ namespace TIFFSplitter.Tests
         public void ContextMenuDeletesRotatesAndFlipsThePage()
         {
             Opened();
-            form.Click("rotateRightToolStripMenuItem_Click");
+            form.ClickOn("rotateRightToolStripMenuItem_Click");
             Assert.Equal(new Size(5, 9), form.Pages[0].Size);
-            form.Click("rotateLeftToolStripMenuItem_Click");
+            form.ClickOn("rotateLeftToolStripMenuItem_Click");
             Assert.Equal(new Size(9, 5), form.Pages[0].Size);
 
             // Flip mirrors a dropped page; libgdiplus leaves a page copied out of a TIFF unchanged.
             form.Drag(true, Png(4, 2));
-            form.Click("btnNext_Click");
-            form.Click("btnNext_Click");
-            form.Click("btnNext_Click");
-            form.Click("flipToolStripMenuItem_Click");
+            form.ClickOn("btnNext_Click");
+            form.ClickOn("btnNext_Click");
+            form.ClickOn("btnNext_Click");
+            form.ClickOn("flipToolStripMenuItem_Click");
             Assert.Equal(Color.Black.ToArgb(), form.Pages[3].GetPixel(3, 0).ToArgb());
             Assert.Equal(0, form.Pages[3].GetPixel(0, 0).A);
 
-            form.Click("deletePageToolStripMenuItem_Click");
+            form.ClickOn("deletePageToolStripMenuItem_Click");
             Assert.Equal("3/3", form.Label);
             Assert.Equal(new[] { new Size(9, 5), new Size(4, 8), new Size(3, 3) }, Sizes(form.Pages));
 
-            form.Click("deletePageToolStripMenuItem_Click");
-            form.Click("deletePageToolStripMenuItem_Click");
-            form.Click("deletePageToolStripMenuItem_Click");
+            form.ClickOn("deletePageToolStripMenuItem_Click");
+            form.ClickOn("deletePageToolStripMenuItem_Click");
+            form.ClickOn("deletePageToolStripMenuItem_Click");
             Assert.Empty(form.Pages);
             Assert.Equal("", form.Label);
-            Assert.False(form.Enabled("savePageAsToolStripMenuItem"));
+            Assert.False(form.ItemEnabled("savePageAsToolStripMenuItem"));
         }
 
         [Fact]
